@@ -1,0 +1,7 @@
+namespace sfvip_player.Controls.Subtitles
+{
+    /// <summary>
+    /// Follows the standard sender-plus-arguments event pattern, so ordinary event subscribers fit.
+    /// </summary>
+    public delegate void DownloadedSubEventHandler(object sender, DownloadedSubEventArgs e);
+}
