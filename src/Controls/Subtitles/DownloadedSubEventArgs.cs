@@ -1,5 +1,11 @@
+using System;
+
 namespace sfvip_player.Controls.Subtitles
 {
+    public class DownloadedSubEventArgs : EventArgs
+    {
+    }
+
     /// <summary>
     /// Follows the standard sender-plus-arguments event pattern, so ordinary event subscribers fit.
     /// </summary>

@@ -1,0 +1,8 @@
+using System;
+
+namespace sfvip_player.Events
+{
+    public class AccountEventArgs : EventArgs
+    {
+    }
+}
